@@ -42,7 +42,7 @@ namespace BrimeLor
         {
             o_LoginColumnList = null;
             o_CardsColumnList = null;
-            string filePath = Application.StartupPath + @"\" + BrimeLor.Properties.Settings.Default["XMLSettingsFilePath"].ToString();
+            string filePath = Path.Combine(Application.StartupPath, BrimeLor.Properties.Settings.Default["XMLSettingsFilePath"].ToString());
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
@@ -382,7 +382,7 @@ namespace BrimeLor
         {
             List<FormFillDataContainer> listToReturn = new List<FormFillDataContainer>();
 
-            string filePath = Application.StartupPath + @"\" + BrimeLor.Properties.Settings.Default["FormFillDefaultValuesFilePath"].ToString();
+            string filePath = Path.Combine(Application.StartupPath, BrimeLor.Properties.Settings.Default["FormFillDefaultValuesFilePath"].ToString());
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;

@@ -617,6 +617,7 @@ namespace BrimeLor
             this.Text = "BrimeLor";
             this.SizeChanged += new System.EventHandler(this.MainForm_SizeChanged);
             this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.menuStripMain.ResumeLayout(false);
             this.menuStripMain.PerformLayout();
             this.splitContainerMain.Panel1.ResumeLayout(false);

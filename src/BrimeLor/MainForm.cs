@@ -41,7 +41,7 @@ namespace BrimeLor
         private void init()
         {
             string curFolder = Directory.GetCurrentDirectory();
-            m_HelpDir = curFolder + "\\" + ConstantsClass.m_HelpFileName;
+            m_HelpDir = Path.Combine(curFolder, ConstantsClass.m_HelpFileName);
             m_DataBaseHandler = new DataBaseHandler();
             DataBaseHandler.CurrentDataSetUpdated += new DataBaseHandler.CurrentDataSetUpdateEventHandle(m_DataBaseHandler_CurrentDataSetUpdated);
             try
@@ -121,6 +121,7 @@ namespace BrimeLor
         private void initViews()
         {
             this.treeViewMain.CollapseAll();
+            this.treeViewMain.SelectedNode = this.treeViewMain.Nodes[0];
             this.listViewMain.Clear();
         }
 
@@ -328,7 +329,7 @@ namespace BrimeLor
                 WebLoginDataForm loginForm = new WebLoginDataForm(labelsInOrder, i_WebAddress,
                     i_LoginData, replacementOrderVector, i_URLExistsInTheDB);
                 loginForm.OpenInspectorTool += new NormalDataForm.OpenInspectorEventHandler(OpenInspectorForm);
-                if ((SettingsForm.LoginEngineMode == SettingsForm.eLoginEngineMode.Silent) && loginForm.NormalSave)
+                if ((SettingsForm.LoginEngineMode == SettingsForm.eEngineMode.Silent) && loginForm.NormalSave)
                     {
                         string textBoxMessage = loginForm.SilentSave();
                         if (textBoxMessage != null)

@@ -71,8 +71,8 @@ namespace BrimeLor
             dataGridViewMain.Columns["FieldValue"].SortMode = DataGridViewColumnSortMode.NotSortable;
             dataGridViewMain.Columns["FieldValue"].HeaderText = "Tokens";
             dataGridViewMain.Columns["FieldValue"].DisplayIndex = 1;
-            dataGridViewMain.Columns["textVal"].SortMode = DataGridViewColumnSortMode.NotSortable;
-            dataGridViewMain.Columns["textVal"].HeaderText = "can be TextBox?";
+            dataGridViewMain.Columns["TextVal"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridViewMain.Columns["TextVal"].HeaderText = "can be TextBox?";
             dataGridViewMain.Columns["ComboVal"].SortMode = DataGridViewColumnSortMode.NotSortable;
             dataGridViewMain.Columns["ComboVal"].HeaderText = "Can be Combo?";
         }
