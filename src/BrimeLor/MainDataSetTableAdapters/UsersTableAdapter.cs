@@ -40,11 +40,5 @@ namespace BrimeLor.MainDataSetTableAdapters
                 Password, Question1, Question2, Question3, Answer1, Answer2, Answer3, Point1X, Point2X, Point3X, Point4X, Point1Y, Point2Y, Point3Y, Point4Y,
                 Picture, PictureType, PictureIsValid, Accuracy, Original_UserName);
         }
-
-        // the user and, through the database, all the user's data
-        public int Delete(string Original_UserName)
-        {
-            return this.Execute("DELETE FROM Users WHERE UserName = @p0", Original_UserName);
-        }
     }
 }
