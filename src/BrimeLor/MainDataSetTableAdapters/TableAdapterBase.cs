@@ -10,14 +10,14 @@ namespace BrimeLor.MainDataSetTableAdapters
     // SELECT gives the columns in the order of its typed DataTable.
     public abstract class TableAdapterBase
     {
-        private static NpgsqlConnection openConnection()
+        private static NpgsqlConnection OpenConnection()
         {
             NpgsqlConnection connection = new NpgsqlConnection(BrimeLor.Properties.Settings.Default.BrimeLorConnectionString);
             connection.Open();
             return connection;
         }
 
-        private static NpgsqlCommand createCommand(NpgsqlConnection i_Connection, string i_Sql, object[] i_Values)
+        private static NpgsqlCommand CreateCommand(NpgsqlConnection i_Connection, string i_Sql, object[] i_Values)
         {
             NpgsqlCommand command = new NpgsqlCommand(i_Sql, i_Connection);
             for (int i = 0; i < i_Values.Length; i++)
@@ -31,8 +31,8 @@ namespace BrimeLor.MainDataSetTableAdapters
         protected int FillBy(DataTable io_Table, string i_Sql, params object[] i_Values)
         {
             io_Table.Clear();
-            using (NpgsqlConnection connection = openConnection())
-            using (NpgsqlCommand command = createCommand(connection, i_Sql, i_Values))
+            using (NpgsqlConnection connection = OpenConnection())
+            using (NpgsqlCommand command = CreateCommand(connection, i_Sql, i_Values))
             using (NpgsqlDataReader reader = command.ExecuteReader())
             {
                 object[] rowValues = new object[reader.FieldCount];
@@ -51,8 +51,8 @@ namespace BrimeLor.MainDataSetTableAdapters
 
         protected int Execute(string i_Sql, params object[] i_Values)
         {
-            using (NpgsqlConnection connection = openConnection())
-            using (NpgsqlCommand command = createCommand(connection, i_Sql, i_Values))
+            using (NpgsqlConnection connection = OpenConnection())
+            using (NpgsqlCommand command = CreateCommand(connection, i_Sql, i_Values))
             {
                 return command.ExecuteNonQuery();
             }
@@ -60,8 +60,8 @@ namespace BrimeLor.MainDataSetTableAdapters
 
         protected object ExecuteScalar(string i_Sql, params object[] i_Values)
         {
-            using (NpgsqlConnection connection = openConnection())
-            using (NpgsqlCommand command = createCommand(connection, i_Sql, i_Values))
+            using (NpgsqlConnection connection = OpenConnection())
+            using (NpgsqlCommand command = CreateCommand(connection, i_Sql, i_Values))
             {
                 return command.ExecuteScalar();
             }
