@@ -320,7 +320,6 @@ namespace BrimeLor
             CustomTextBox value = new CustomTextBox(i_Value, 134, yPos, true, false, CustomTextBox.eCustomTextBoxSize.Medium, this.m_TabOrder++);
             CustomTextBox tokens = new CustomTextBox(tokensText, 271, yPos, true, true, CustomTextBox.eCustomTextBoxSize.Medium, this.m_TabOrder++);
             tokens.Height = k_AdditionSize - 6;
-            tokens.TextChanged += new EventHandler(this.tokens_TextChanged);
             CustomCheckBox isText = new CustomCheckBox(418, yPos, i_IsText, this.m_TabOrder++);
             CustomCheckBox isCombo = new CustomCheckBox(463, yPos, i_IsCombo, this.m_TabOrder++);
             label.Name = "CustomLabel" + index;
@@ -365,23 +364,6 @@ namespace BrimeLor
         {
             this.DeleteField();
             this.tabControlMain.SelectedTab = this.tabPageCustom;
-        }
-
-        /// <summary>
-        /// A field copied from the inspector tool is pasted as its name only
-        /// </summary>
-        private void tokens_TextChanged(object sender, EventArgs e)
-        {
-            TextBox tokens = (TextBox)sender;
-            int startIndex = tokens.Text.IndexOf(ConstantsClass.m_CopyPasteIDString);
-            if (startIndex != ConstantsClass.m_OutOfRangeIndex)
-            {
-                int nameIndex = startIndex + ConstantsClass.m_CopyPasteIDString.Length;
-                int endIndex = tokens.Text.IndexOf(ConstantsClass.m_CopyPasteIDString, nameIndex);
-                int lastIndex = tokens.Text.IndexOf(ConstantsClass.m_CopyPasteIDString, endIndex + ConstantsClass.m_CopyPasteIDString.Length);
-                tokens.Text = tokens.Text.Substring(0, startIndex) + tokens.Text.Substring(nameIndex, endIndex - nameIndex) +
-                    tokens.Text.Substring(lastIndex + ConstantsClass.m_CopyPasteIDString.Length);
-            }
         }
 
         /// <summary>
