@@ -46,7 +46,12 @@ namespace BrimeLor
 
             if (comboBoxWindows.Items.Count > 0)
             {
-                int index = comboBoxWindows.Items.IndexOf(chosenURL ?? string.Empty);
+                int index = ConstantsClass.m_OutOfRangeIndex;
+                if (chosenURL != null)
+                {
+                    index = comboBoxWindows.Items.IndexOf(chosenURL);
+                }
+
                 comboBoxWindows.SelectedIndex = (index == ConstantsClass.m_OutOfRangeIndex) ? 0 : index;
             }
             else

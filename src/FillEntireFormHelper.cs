@@ -283,9 +283,9 @@ namespace BrimeLor
                                 i_SelectElement.selectedIndex = selectIndex;
                                 break;
                             }
-
-                            selectIndex++;
                         }
+
+                        selectIndex++;
                     }
                 }
             }

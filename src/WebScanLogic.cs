@@ -294,7 +294,16 @@ namespace BrimeLor
         {
             foreach (InputItemData savedItem in i_Saved.ValueList)
             {
-                InputItemData typedItem = i_Typed.ValueList.Find(item => item.Name == savedItem.Name);
+                InputItemData typedItem = null;
+                foreach (InputItemData item in i_Typed.ValueList)
+                {
+                    if (item.Name == savedItem.Name)
+                    {
+                        typedItem = item;
+                        break;
+                    }
+                }
+
                 if (typedItem == null || typedItem.Value != savedItem.Value)
                 {
                     return false;

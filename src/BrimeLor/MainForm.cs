@@ -276,7 +276,8 @@ namespace BrimeLor
                     WebLoginDataForm webLoginForm;
                     webLoginForm = new WebLoginDataForm(sender);
                     webLoginForm.OpenInspectorTool += new NormalDataForm.OpenInspectorEventHandler(OpenInspectorForm);
-                    if (webLoginForm.ShowDialog() == DialogResult.OK)
+                    webLoginForm.ShowDialog();
+                    if (webLoginForm.Saved == true)
                         UpdateScanLogicDB(webLoginForm.URL);
                     break;
                 case "PerosnalData":
@@ -346,7 +347,7 @@ namespace BrimeLor
                 if (loginForm.Saved == true)
                 {
                     string logDataString = ConstantsClass.GetNewLoginLogString(i_WebAddress);
-                    WriteToLogTextBox(logDataString);
+                    this.Invoke(new WriteToLogDelegate(WriteToLogTextBox), logDataString);
                     UpdateScanLogicDB(i_WebAddress);
                 }
             }
@@ -588,6 +589,8 @@ namespace BrimeLor
 
         private void notifyIconMinimized_DoubleClick(object sender, EventArgs e)
         {
+            this.Hide();
+            this.Show();
             this.WindowState = FormWindowState.Normal;
         }
 
@@ -598,6 +601,8 @@ namespace BrimeLor
 
         private void MenuItemRestore_Click(object sender, EventArgs e)
         {
+            this.Hide();
+            this.Show();
             this.WindowState = FormWindowState.Normal;
         }
         private void mitViewColumnsName_Click(object sender, EventArgs e)

@@ -93,20 +93,27 @@ namespace BrimeLor.Tests
             Assert.Equal(i_Times, Events().FindAll(e => e == i_Event).Count);
         }
 
-        // opens or navigates a window; the page's inputs as name=type:value
+        // opens or navigates a window; the page's inputs as name=type:value, a select as name=select:option,option...
         private void Show(string i_Window, string i_URL, string i_Title, params string[] i_Inputs)
         {
             string page = "<html><head><title>" + i_Title + "</title></head><body><form>";
             foreach (string input in i_Inputs)
             {
                 string[] parts = input.Split('=', ':');
-                page += "<input type=\"" + parts[1] + "\" name=\"" + parts[0] + "\" value=\"" + parts[2] + "\">";
+                if (parts[1] == "select")
+                {
+                    page += "<select name=\"" + parts[0] + "\"><option>" + parts[2].Replace(",", "</option><option>") + "</option></select>";
+                }
+                else
+                {
+                    page += "<input type=\"" + parts[1] + "\" name=\"" + parts[0] + "\" value=\"" + parts[2] + "\">";
+                }
             }
 
             File.WriteAllText(Path.Combine(m_Folder, i_Window), i_URL + "\n" + page + "</form></body></html>");
         }
 
-        // the value of an input in the (only) window, as the window file shows it
+        // the value of an input, or the chosen option of a select, in the (only) window, as the window file shows it
         private static string ValueOf(string i_Name)
         {
             foreach (WebBrowser window in new ShellWindows())
@@ -116,6 +123,14 @@ namespace BrimeLor.Tests
                     if (input.name == i_Name)
                     {
                         return input.value;
+                    }
+                }
+
+                foreach (HTMLSelectElement select in ((HTMLDocument)window.Document).getElementsByTagName("select"))
+                {
+                    if (select.name == i_Name)
+                    {
+                        return ((IHTMLElement)((HTMLElementCollection)select.options).item(select.selectedIndex, 0)).innerText;
                     }
                 }
             }
@@ -151,12 +166,15 @@ namespace BrimeLor.Tests
             set.FirstName = "Dana";
             set.LastName = "Levi";
             set.Email1 = "dana@example.com";
+            set.Title = "Mr";
+            set.Country = "Sweden";
             return DataBaseHandler.InsertPersonalSet(ConstantsClass.m_OutOfRangeIndex, "Home", set, 0, new List<FieldType>());
         }
 
         private void ShowRegistration(string i_URL)
         {
-            Show("w1", i_URL, "Register", "firstname=text:", "lastname=text:", "email=text:", "city=text:", "zip=text:");
+            Show("w1", i_URL, "Register", "firstname=text:", "lastname=text:", "email=text:", "city=text:", "zip=text:",
+                "title=select:,Mr,Mrs", "country=select:,Norway,Sweden");
         }
 
         [Fact]
@@ -237,6 +255,8 @@ namespace BrimeLor.Tests
             Assert.Equal("Dana", ValueOf("firstname"));
             Assert.Equal("Levi", ValueOf("lastname"));
             Assert.Equal("dana@example.com", ValueOf("email"));
+            Assert.Equal("Mr", ValueOf("title"));
+            Assert.Equal("Sweden", ValueOf("country"));
 
             ShowRegistration(k_Other);
             WaitFor("form " + k_Other + " Register");

@@ -22,7 +22,13 @@ namespace BrimeLor.MainDataSetTableAdapters
             NpgsqlCommand command = new NpgsqlCommand(i_Sql, i_Connection);
             for (int i = 0; i < i_Values.Length; i++)
             {
-                command.Parameters.AddWithValue("p" + i, i_Values[i] ?? DBNull.Value);
+                object value = i_Values[i];
+                if (value == null)
+                {
+                    value = DBNull.Value;
+                }
+
+                command.Parameters.AddWithValue("p" + i, value);
             }
 
             return command;
