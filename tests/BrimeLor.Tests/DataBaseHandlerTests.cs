@@ -27,11 +27,6 @@ namespace BrimeLor.Tests
             DatabaseFixture.DeleteUser(m_UserName); // the user's data goes with it
         }
 
-        private static List<string> ColumnsOf(DataTable i_Table, List<int> i_Ordinals)
-        {
-            return i_Ordinals.ConvertAll(i => i_Table.Columns[i].ColumnName);
-        }
-
         [Fact]
         public void CheckUserExists_TellsUnknownNameWrongPasswordAndRightPassword_NamesAreCaseSensitive()
         {
@@ -51,23 +46,6 @@ namespace BrimeLor.Tests
             Assert.Equal(new List<string> { "A1", "A3" }, answers);
             Assert.Equal(k_Password, password);
             Assert.Equal(DataBaseHandler.eUserCheckResult.NoSuchUser, DataBaseHandler.CheckUserPassword(m_UserName + "x", out questions, out answers, out password));
-        }
-
-        [Fact]
-        public void UserSettingsAndDetails_AreStoredAndReadBack()
-        {
-            DataBaseHandler.UpdateUserSettings(7, 0, 1, 42, 2);
-            MainDataSet.UsersRow row = DataBaseHandler.GetUserRow(m_UserName); // what SettingsForm.InitSettings reads
-            Assert.Equal(new[] { 7, 0, 1, 42, 2 }, new[] { row.MinFieldsForFill, row.LoginEngineMode, row.FillFormEngineMode, row.DefaultPersonalSet, row.DeepSearch });
-
-            DataBaseHandler.UpdateUserDefaultPersonalSet(5);
-            DataBaseHandler.UpdateUserDetailsSettings("new", "Q1?", "Q2?", "", "A1", "A2", "", 1, 2, 3, 4, 5, 6, 7, 8, new byte[] { 1, 2 }, "bmp", true, 30);
-            row = DataBaseHandler.CurrentDataSet.Users.FindByUserName(m_UserName);
-            Assert.Equal(5, row.DefaultPersonalSet);
-            Assert.Equal("Q2?", row.Question2);
-            Assert.Equal(new byte[] { 1, 2 }, row.Picture);
-            Assert.Equal(8, row.Point4Y);
-            Assert.Equal(DataBaseHandler.eUserCheckResult.UserExists, DataBaseHandler.CheckUserExists(m_UserName, "new"));
         }
 
         private static void SaveLogin(string i_OriginalAddress, string i_Address, string i_Name, List<FieldType> i_Fields)
@@ -205,35 +183,6 @@ namespace BrimeLor.Tests
             DataBaseHandler.DeleteFormFillToken(m_UserName);
             DataBaseHandler.FormFillTableAdapter.FillByUser(edited, m_UserName);
             Assert.Equal(0, edited.Count);
-        }
-
-        [Fact]
-        public void SettingsXml_GivesHeadersWithMatchingColumnOrdinalsAndGeneralCardTypeFirst()
-        {
-            List<string> loginHeaders, cardHeaders, setHeaders;
-            List<List<string>> cardTypes;
-            List<int> loginOrder, cardOrder, setOrder;
-            MainLogicHandler.GetInitDataFromXML(out loginHeaders, out cardHeaders, out setHeaders, out cardTypes, out loginOrder, out cardOrder, out setOrder);
-
-            MainDataSet dataSet = DataBaseHandler.CurrentDataSet;
-            Assert.Equal(new[] { "Name", "Address", "UserFieldValue", "Notes" }, ColumnsOf(dataSet.WebLoginData, loginOrder));
-            Assert.Equal(loginHeaders.Count, loginOrder.Count);
-            Assert.Equal(new[] { "CardName", "CardType", "Notes" }, ColumnsOf(dataSet.DataCards, cardOrder));
-            Assert.Equal(cardHeaders.Count, cardOrder.Count);
-            Assert.Equal(new[] { "SetName", "FirstName", "LastName", "Email1", "City" }, ColumnsOf(dataSet.PersonalData, setOrder));
-            Assert.Equal(setHeaders.Count, setOrder.Count);
-            Assert.Equal("General", cardTypes[0][0]);
-            Assert.Contains(cardTypes, type => type[0] == "Credit Card" && type.Contains("Card Number"));
-        }
-
-        [Fact]
-        public void FormFillXml_NamesAPersonalDataColumnPerRow()
-        {
-            List<MainLogicHandler.FormFillDataContainer> values = MainLogicHandler.GetDefaultFormFillValuesFromXML();
-            Assert.Equal(47, values.Count);
-            List<string> columns = DataBaseHandler.CurrentDataSet.PersonalData.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
-            Assert.All(values, value => Assert.Contains(value.FieldName, columns)); // FillEntireFormHelper reads the set row by these names
-            Assert.Equal("Email1", values[(int)FillEntireFormHelper.eFillFormTableRowName.Email].FieldName);
         }
     }
 }

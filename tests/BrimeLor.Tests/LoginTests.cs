@@ -118,5 +118,33 @@ namespace BrimeLor.Tests
             Assert.True(LoginForm.AnswersMatch(answers, new List<string> { "Rex" }));
             Assert.False(LoginForm.AnswersMatch(answers, new List<string> { "rex" }));
         }
+
+        [Fact]
+        public void ChangeUserDetails_SavesTheNewPasswordAndClickPoints_TheOldPasswordIsRefused()
+        {
+            List<Point> chosen = new List<Point> { new Point(20, 20), new Point(180, 20), new Point(100, 75), new Point(20, 130) };
+            RunWizard(new Bitmap(200, 150), chosen, null, null);
+            DataBaseHandler.CurrentUserName = m_UserName;
+            List<Point> changed = new List<Point> { new Point(30, 40), new Point(50, 60), new Point(70, 80), new Point(90, 100) };
+
+            using (ModifyUserDetailsForm form = new ModifyUserDetailsForm())
+            {
+                Field<CheckBox>(form, "checkBoxPassword").Checked = true;
+                Field<PasswordTextBox>(form, "m_FirstPassword").Controls["textBoxPassword"].Text = "changed";
+                Field<TextBox>(form, "textBoxPassword2").Text = "changed";
+                Field<CheckBox>(form, "checkBoxChangePoints").Checked = true;
+                typeof(ModifyUserDetailsForm).GetField("m_UserPasswordClicks", k_Private).SetValue(form, changed); // as PictureForm hands them back
+                typeof(ModifyUserDetailsForm).GetMethod("buttonOk_Click", k_Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.Equal(DataBaseHandler.eUserCheckResult.UserExists, DataBaseHandler.CheckUserExists(m_UserName, "changed"));
+            Assert.Equal(DataBaseHandler.eUserCheckResult.WrongPassword, DataBaseHandler.CheckUserExists(m_UserName, k_Password));
+            Bitmap picture;
+            List<Point> stored;
+            int accuracy = 0;
+            Assert.True(DataBaseHandler.GetUserImagePassword(m_UserName, out picture, out stored, ref accuracy));
+            Assert.Equal(changed, stored);
+            Assert.Equal(new Size(200, 150), picture.Size);
+        }
     }
 }

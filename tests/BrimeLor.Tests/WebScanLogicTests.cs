@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using mshtml;
 using SHDocVw;
@@ -276,6 +277,33 @@ namespace BrimeLor.Tests
             WaitFor("log True " + k_Register);
             Assert.Equal(new[] { "popup " + k_Register + " Register", "log True " + k_Register }, Events());
             Assert.Equal("Dana", ValueOf("firstname"));
+        }
+
+        [Fact]
+        public void Inspector_ListsTheFieldsOfAnOpenWindow_CreateWebLoginGivesItsAddressAndTheChosenFields()
+        {
+            Show("w1", k_Login, "Login", "user=text:alice", "pass=password:pw1", "remember=checkbox:on");
+            string[] created = null;
+            ElementInspector inspector = new ElementInspector(new WebScanLogic(new Hashtable()));
+            inspector.CreateNewWebLogin += (url, user, userType, pass, passType, third, thirdType) =>
+                created = new[] { url, user, userType, pass, passType, third, thirdType };
+            inspector.Show();
+            try
+            {
+                System.Windows.Forms.ListView fields = (System.Windows.Forms.ListView)inspector.Controls.Find("listViewFields", true)[0];
+                Assert.Equal(new[] { "user", "pass", "remember" }, fields.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text));
+                fields.Items[0].Selected = true;
+                ((System.Windows.Forms.Button)inspector.Controls.Find("buttonSetUser", true)[0]).PerformClick();
+                fields.Items[0].Selected = false;
+                fields.Items[1].Selected = true;
+                ((System.Windows.Forms.Button)inspector.Controls.Find("buttonSetPassword", true)[0]).PerformClick();
+                ((System.Windows.Forms.Button)inspector.Controls.Find("buttonCreateWebLogin", true)[0]).PerformClick();
+                Assert.Equal(new[] { k_Login, "user", "text", "pass", "password", null, null }, created);
+            }
+            finally
+            {
+                inspector.Close();
+            }
         }
     }
 }
