@@ -589,6 +589,7 @@ namespace BrimeLor
 
         private void notifyIconMinimized_DoubleClick(object sender, EventArgs e)
         {
+            this.Load -= new EventHandler(this.MainForm_Load); // Mono raises Load again when the recreated window shows
             this.Hide();
             this.Show();
             this.WindowState = FormWindowState.Normal;
@@ -601,6 +602,7 @@ namespace BrimeLor
 
         private void MenuItemRestore_Click(object sender, EventArgs e)
         {
+            this.Load -= new EventHandler(this.MainForm_Load); // Mono raises Load again when the recreated window shows
             this.Hide();
             this.Show();
             this.WindowState = FormWindowState.Normal;
