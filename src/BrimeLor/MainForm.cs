@@ -602,10 +602,7 @@ namespace BrimeLor
 
         private void MenuItemRestore_Click(object sender, EventArgs e)
         {
-            this.Load -= new EventHandler(this.MainForm_Load); // Mono raises Load again when the recreated window shows
-            this.Hide();
-            this.Show();
-            this.WindowState = FormWindowState.Normal;
+            notifyIconMinimized_DoubleClick(sender, e);
         }
         private void mitViewColumnsName_Click(object sender, EventArgs e)
         {

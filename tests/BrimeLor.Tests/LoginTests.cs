@@ -26,7 +26,7 @@ namespace BrimeLor.Tests
             DatabaseFixture.DeleteUser(m_UserName); // the user's tokens go with it
         }
 
-        private static T Field<T>(object i_Owner, string i_Name)
+        internal static T Field<T>(object i_Owner, string i_Name)
         {
             return (T)i_Owner.GetType().GetField(i_Name, k_Private).GetValue(i_Owner);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,7 +10,6 @@ namespace BrimeLor.Tests
     [Collection("Database")]
     public class MainFormTests : IDisposable
     {
-        private const BindingFlags k_Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string m_UserName = "main" + Guid.NewGuid().ToString("N").Substring(0, 10);
         private readonly object[] m_Settings = { SettingsForm.MinimumFieldsForAutoFill, SettingsForm.TokenSearchDeepness,
             SettingsForm.LoginEngineMode, SettingsForm.FillFormEngineMode, SettingsForm.PersonalSetIndex };
@@ -32,11 +30,6 @@ namespace BrimeLor.Tests
             SettingsForm.FillFormEngineMode = (SettingsForm.eEngineMode)m_Settings[3];
             SettingsForm.PersonalSetIndex = (int)m_Settings[4];
             DatabaseFixture.DeleteUser(m_UserName); // the user's data goes with it
-        }
-
-        private static T Field<T>(object i_Owner, string i_Name)
-        {
-            return (T)i_Owner.GetType().GetField(i_Name, k_Private).GetValue(i_Owner);
         }
 
         [Fact]
@@ -60,16 +53,16 @@ namespace BrimeLor.Tests
             logIn.Stop();
             try
             {
-                TreeView tree = Field<TreeView>(mainForm, "treeViewMain");
+                TreeView tree = LoginTests.Field<TreeView>(mainForm, "treeViewMain");
                 tree.SelectedNode = tree.Nodes.Find("WebLoginData", true)[0];
-                ListView list = Field<ListView>(mainForm, "listViewMain");
+                ListView list = LoginTests.Field<ListView>(mainForm, "listViewMain");
                 Assert.Equal(new[] { "Name", "Web Address", "User Name", "Notes" }, list.Columns.Cast<ColumnHeader>().Select(c => c.Text));
                 ListViewItem item = Assert.Single(list.Items.Cast<ListViewItem>());
                 Assert.Equal(new[] { "Site A", "http://a.example/", "joe", "my notes" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
             }
             finally
             {
-                Field<WebScanLogic>(mainForm, "m_ScanLogic").ResetEngine();
+                LoginTests.Field<WebScanLogic>(mainForm, "m_ScanLogic").ResetEngine();
                 DataBaseHandler.CurrentDataSetUpdated -= (DataBaseHandler.CurrentDataSetUpdateEventHandle)Delegate.CreateDelegate(
                     typeof(DataBaseHandler.CurrentDataSetUpdateEventHandle), mainForm, "m_DataBaseHandler_CurrentDataSetUpdated");
                 mainForm.Dispose();
