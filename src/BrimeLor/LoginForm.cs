@@ -77,12 +77,16 @@ namespace BrimeLor
             int accuracy = 0;
             if (DataBaseHandler.GetUserImagePassword(i_UserName, out picture, out passwordClicks, ref accuracy))
             {
-                PictureForm picForm = new PictureForm(picture, accuracy, true);
-                passed = picForm.ShowDialog() == DialogResult.OK && IsPicturePasswordValid(passwordClicks, picForm.CapturedClicks, accuracy);
-                if (!passed && !picForm.UserCanceled)
+                using (PictureForm picForm = new PictureForm(picture, accuracy, true))
                 {
-                    MessageBox.Show(k_WrongClicks, ConstantsClass.m_WrongData, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    passed = picForm.ShowDialog() == DialogResult.OK && IsPicturePasswordValid(passwordClicks, picForm.CapturedClicks, accuracy);
+                    if (!passed && !picForm.UserCanceled)
+                    {
+                        MessageBox.Show(k_WrongClicks, ConstantsClass.m_WrongData, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
+
+                picture.Dispose();
             }
 
             return passed;
@@ -121,9 +125,11 @@ namespace BrimeLor
                 bool answered = true;
                 for (int i = 0; i < questions.Count && answered; i++)
                 {
-                    OneInputLineDialog dialog = new OneInputLineDialog(questions[i]);
-                    answered = dialog.ShowDialog() == DialogResult.OK;
-                    givenAnswers.Add(dialog.Data);
+                    using (OneInputLineDialog dialog = new OneInputLineDialog(questions[i]))
+                    {
+                        answered = dialog.ShowDialog() == DialogResult.OK;
+                        givenAnswers.Add(dialog.Data);
+                    }
                 }
 
                 if (answered && AnswersMatch(answers, givenAnswers))

@@ -91,6 +91,12 @@ namespace BrimeLor
                 components.Dispose();
             }
 
+            // the copy made in the constructor: disposing the picture box does not free its image
+            if (disposing && (pictureBoxPicture.Image != null))
+            {
+                pictureBoxPicture.Image.Dispose();
+            }
+
             base.Dispose(disposing);
         }
 

@@ -44,7 +44,7 @@ namespace BrimeLor
         {
             bool b_InitSucceeded = false;
 
-            if (!((System.DBNull.Value.Equals(i_DataRow.PasswordFieldName)) || (System.DBNull.Value.Equals(i_DataRow.UserFieldName))))
+            if (!((System.DBNull.Value.Equals(i_DataRow["PasswordFieldName"])) || (System.DBNull.Value.Equals(i_DataRow["UserFieldName"]))))
             {
                 InputItemData passItemData = new InputItemData(i_DataRow.PasswordFieldName, i_DataRow.PasswordFieldValue, i_DataRow.PasswordFieldType);
                 InputItemData userItemData = new InputItemData(i_DataRow.UserFieldName, i_DataRow.UserFieldValue, i_DataRow.UserFieldType);

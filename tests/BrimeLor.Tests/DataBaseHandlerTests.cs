@@ -72,6 +72,11 @@ namespace BrimeLor.Tests
             Assert.Equal(new[] { "joe", "secret", "1234", "main" }, login.ValueList.Select(i => i.Value));
             Assert.Equal(new[] { "text", "password", "password", "text" }, login.ValueList.Select(i => i.ItemType));
             Assert.Equal("PIN", DataBaseHandler.GetAdditionalLoginData("http://a.example/")[0].Label);
+
+            // a stored row without field names gives the engine nothing to fill
+            DataBaseHandler.UpdateWebLoginDataRow("http://b.example/", "http://b.example/", null, "joe", "text", null, "secret", "password", "", "B", 0, new List<FieldType>());
+            Assert.Equal(2, DataBaseHandler.CurrentDataSet.WebLoginData.Count);
+            Assert.False(DataBaseHandler.GetWebLoginDataAsHashTable().ContainsKey("http://b.example/"));
         }
 
         [Fact]

@@ -114,6 +114,8 @@ namespace BrimeLor
                         m_IsCapturedClicksOk = false;
                     }
                 }
+                picForm.Dispose();
+                b.Dispose();
             }
         }
 

@@ -88,6 +88,7 @@ namespace BrimeLor.NewUserWizardPanels
         {
             if (openFileDialogPicture.ShowDialog() == DialogResult.OK)
             {
+                Bitmap previousPicture = m_Picture;
                 using (Bitmap original = new Bitmap(openFileDialogPicture.FileName))
                 {
                     m_Picture = (Bitmap)MainLogicHandler.ResizeImage(original, k_MaxPictureWidth, k_MaxPictureHeight);
@@ -95,6 +96,11 @@ namespace BrimeLor.NewUserWizardPanels
 
                 m_PictureType = Path.GetExtension(openFileDialogPicture.FileName).TrimStart('.').ToLower();
                 pictureBoxPreview.Image = m_Picture;
+                if (previousPicture != null)
+                {
+                    previousPicture.Dispose();
+                }
+
                 m_CapturedClicks = null;
                 labelClicks.Text = k_NoClicksCaptured;
                 buttonCapture.Enabled = true;
@@ -104,12 +110,14 @@ namespace BrimeLor.NewUserWizardPanels
 
         private void buttonCapture_Click(object sender, EventArgs e)
         {
-            PictureForm picForm = new PictureForm(m_Picture, MainLogicHandler.ConvertIndexToAccuracyInPixels(comboBoxAccuracy.SelectedIndex), false);
-            if (picForm.ShowDialog() == DialogResult.OK)
+            using (PictureForm picForm = new PictureForm(m_Picture, MainLogicHandler.ConvertIndexToAccuracyInPixels(comboBoxAccuracy.SelectedIndex), false))
             {
-                m_CapturedClicks = picForm.CapturedClicks;
-                labelClicks.Text = k_ClicksCaptured;
-                CheckNextCanBeEnabled();
+                if (picForm.ShowDialog() == DialogResult.OK)
+                {
+                    m_CapturedClicks = picForm.CapturedClicks;
+                    labelClicks.Text = k_ClicksCaptured;
+                    CheckNextCanBeEnabled();
+                }
             }
         }
 
