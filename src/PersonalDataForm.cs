@@ -349,6 +349,12 @@ namespace BrimeLor
                 this.tabPageCustom.Controls.Remove(this.m_CustomTokens[lastIndex]);
                 this.tabPageCustom.Controls.Remove(this.m_CustomTextChecks[lastIndex]);
                 this.tabPageCustom.Controls.Remove(this.m_CustomComboChecks[lastIndex]);
+                this.m_EditButtons[lastIndex].Dispose();
+                this.m_CustomLabels[lastIndex].Dispose();
+                this.m_CustomValues[lastIndex].Dispose();
+                this.m_CustomTokens[lastIndex].Dispose();
+                this.m_CustomTextChecks[lastIndex].Dispose();
+                this.m_CustomComboChecks[lastIndex].Dispose();
                 this.m_EditButtons.RemoveAt(lastIndex);
                 this.m_CustomLabels.RemoveAt(lastIndex);
                 this.m_CustomValues.RemoveAt(lastIndex);
@@ -414,6 +420,8 @@ namespace BrimeLor
                 DataBaseHandler.InsertPersonalSet(ConstantsClass.m_OutOfRangeIndex, userDialog.Data, this.UserInputToRow(userDialog.Data),
                     this.m_CustomLabels.Count, this.UserInputToFieldType());
             }
+
+            userDialog.Dispose();
         }
 
         private void toolStripButtonInspector_Click(object sender, EventArgs e)

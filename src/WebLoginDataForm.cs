@@ -706,6 +706,10 @@ namespace BrimeLor
                 tabPageGeneral.Controls.Remove(m_CustomFieldNames[lastElem]);
                 tabPageGeneral.Controls.Remove(m_CustomTypes[lastElem]);
                 tabPageGeneral.Controls.Remove(m_CustomValues[lastElem]);
+                m_CustomLabels[lastElem].Dispose();
+                m_CustomFieldNames[lastElem].Dispose();
+                m_CustomTypes[lastElem].Dispose();
+                m_CustomValues[lastElem].Dispose();
                 m_CustomFieldNames.RemoveAt(lastElem);
                 m_CustomLabels.RemoveAt(lastElem);
                 m_CustomTypes.RemoveAt(lastElem);
@@ -930,6 +934,7 @@ namespace BrimeLor
                         dialog.Data, this.m_CustomLabels.Count, this.UserInputToFieldType());
                 }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -1040,7 +1045,8 @@ namespace BrimeLor
         /// <param name="i_Type">The field type box.</param>
         private void CheckIfCopyPasteFromInspector(TextBox i_Name, TextBox i_Type)
         {
-            if (i_Name.Text.Contains(ConstantsClass.m_CopyPasteIDString))
+            // the inspector's copy holds the marker three times: before the name, between it and the type, after the type
+            if (i_Name.Text.Split(new string[] { ConstantsClass.m_CopyPasteIDString }, StringSplitOptions.None).Length > 3)
             {
                 int lengthOfCompareString = ConstantsClass.m_CopyPasteIDString.Length;
                 int lengthOfStringToParse = i_Name.Text.IndexOf(ConstantsClass.m_CopyPasteIDString, 0);

@@ -652,8 +652,8 @@ namespace BrimeLor
             if (saveFileDialogLogSave.ShowDialog() == DialogResult.OK)
             {
                 MainLogicHandler.WriteLogToFile(true, saveFileDialogLogSave.FileName, textBoxLog.Text);
+                textBoxLog.Text = String.Empty;
             }
-            textBoxLog.Text = String.Empty;
         }
 
         private void mitEditClearLog_Click(object sender, EventArgs e)

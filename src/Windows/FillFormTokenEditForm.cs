@@ -96,7 +96,7 @@ namespace BrimeLor
         private void TrimRow(int i_Index)
         {
             char[] trimmigChars = {' ',','};
-            string s = dataGridViewMain["FieldValue", i_Index].Value as string;
+            string s = Convert.ToString(dataGridViewMain["FieldValue", i_Index].Value); // a cleared cell holds DBNull
 
             s = s.Trim(trimmigChars);
             dataGridViewMain["FieldValue", i_Index].Value = s;
@@ -121,7 +121,10 @@ namespace BrimeLor
                     ///check list, bcz we look only for new ones:
                    {
                        newTokens.RemoveAt(newIndex);
+                       oldTokens.RemoveAt(oldIndex); // each old token accounts for one new token only
                        listSize--;
+                       newIndex--; // the next new token moved to this index: check it against all old tokens
+                       break;
                    }
                 }
             }
@@ -280,6 +283,11 @@ namespace BrimeLor
             DataBaseHandler.DeleteFormFillToken(DataBaseHandler.CurrentUserName);
             DataBaseHandler.CreateNewFormFillTokens(DataBaseHandler.CurrentUserName);
             DataBaseHandler.FormFillTableAdapter.FillByUser(m_FormFillDataSet, DataBaseHandler.CurrentUserName);
+            m_CellValuesBeforeEdit.Clear();
+            foreach (MainDataSet.FormFillValuesRow rowData in m_FormFillDataSet)
+            {
+                m_CellValuesBeforeEdit.Add(rowData.FieldValue);
+            }
         }
         #endregion
 

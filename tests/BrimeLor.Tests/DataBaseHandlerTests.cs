@@ -185,6 +185,25 @@ namespace BrimeLor.Tests
             Assert.Equal("given,first", tokens[0].FieldValue);
             Assert.Equal(lastName, tokens[1].FieldValue);
 
+            // the editor's cell check warns only of new tokens: row 29's "streetnumber" contains row 28's "street"
+            int house = (int)FillEntireFormHelper.eFillFormTableRowName.BldNumber;
+            edited[house].FieldValue = "streetnumber,houseno";
+            DataBaseHandler.UpdateFormFillTable(edited);
+            using (FillFormTokenEditForm form = new FillFormTokenEditForm())
+            {
+                form.Show();
+                System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)form.Controls.Find("dataGridViewMain", true)[0];
+                System.Windows.Forms.Control status = form.Controls.Find("labelStatus", true)[0];
+                grid["FieldValue", house].Value = "houseno,streetnumber"; // reordered, none new
+                Assert.Equal("Cell check Ok!", status.Text);
+                grid["FieldValue", house].Value = DBNull.Value; // cleared
+                Assert.Equal("", grid["FieldValue", house].Value);
+
+                typeof(FillFormTokenEditForm).GetMethod("ResetFormFillTokens", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+                grid["FieldValue", house].Value = grid["FieldValue", house].Value + " "; // the default again, none new
+                Assert.Equal("Cell check Ok!", status.Text);
+            }
+
             DataBaseHandler.DeleteFormFillToken(m_UserName);
             DataBaseHandler.FormFillTableAdapter.FillByUser(edited, m_UserName);
             Assert.Equal(0, edited.Count);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,6 +115,24 @@ namespace BrimeLor.Tests
             finally
             {
                 File.Delete(path);
+            }
+
+            // Append&Clear Log with its save dialog cancelled: nothing written, nothing cleared
+            using (MainForm mainForm = new MainForm())
+            using (Timer cancel = new Timer())
+            {
+                LoginTests.Field<TextBox>(mainForm, "textBoxLog").Text = "kept";
+                cancel.Interval = 300;
+                cancel.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != mainForm).ToList())
+                    {
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                cancel.Start();
+                mainForm.GetType().GetMethod("mitFileAppendLog_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("kept", LoginTests.Field<TextBox>(mainForm, "textBoxLog").Text);
             }
         }
     }

@@ -304,6 +304,18 @@ namespace BrimeLor.Tests
             {
                 inspector.Close();
             }
+
+            // the inspector's Copy pasted into a web login's field name box gives the name and the type; a box with
+            // the marker typed in, not pasted, keeps its text
+            using (WebLoginDataForm loginForm = new WebLoginDataForm())
+            {
+                System.Windows.Forms.Control name = loginForm.Controls.Find("textBoxUserNameFieldName", true)[0];
+                name.Text = ConstantsClass.m_CopyPasteIDString + "us";
+                Assert.Equal(ConstantsClass.m_CopyPasteIDString + "us", name.Text);
+                name.Text = "#@#user#@#text#@#";
+                Assert.Equal("user", name.Text);
+                Assert.Equal("text", loginForm.Controls.Find("textBoxUserNameType", true)[0].Text);
+            }
         }
     }
 }

@@ -96,6 +96,11 @@ namespace BrimeLor
                     mandatoryBoxIsNull = true;
                     controlToCheck.BackColor = System.Drawing.Color.Yellow;
                 }
+                else
+                {
+                    // filled since the last save: the mandatory fields' own colour again
+                    controlToCheck.BackColor = System.Drawing.Color.GhostWhite;
+                }
             }
 
             if (mandatoryBoxIsNull == true)

@@ -191,7 +191,7 @@ namespace BrimeLor
             int curTab = this.m_TabOrder;
             this.m_TabOrder++;
             this.m_FieldRefYPos += k_AdditionSize;
-            CustomTextBox tempLabel = new CustomTextBox(i_FieldName, this.m_RefLabelsXpos, this.m_FieldRefYPos, false, false, CustomTextBox.eCustomTextBoxSize.Medium, this.TabIndex);
+            CustomTextBox tempLabel = new CustomTextBox(i_FieldName, this.m_RefLabelsXpos, this.m_FieldRefYPos, false, false, CustomTextBox.eCustomTextBoxSize.Medium, this.m_TabOrder);
             this.tabPageGeneral.Controls.Add(tempLabel);
             this.m_AdditionalLabels.Add(tempLabel);
             this.m_TabOrder++;
@@ -216,6 +216,9 @@ namespace BrimeLor
                 this.tabPageGeneral.Controls.Remove(this.m_AdditionalLabels[lastIndex]);
                 this.tabPageGeneral.Controls.Remove(this.m_AdditionalTextBoxes[lastIndex]);
                 this.tabPageGeneral.Controls.Remove(this.m_EditButtons[lastIndex]);
+                this.m_AdditionalLabels[lastIndex].Dispose();
+                this.m_AdditionalTextBoxes[lastIndex].Dispose();
+                this.m_EditButtons[lastIndex].Dispose();
                 this.m_AdditionalLabels.RemoveAt(lastIndex);
                 this.m_AdditionalTextBoxes.RemoveAt(lastIndex);
                 this.m_EditButtons.RemoveAt(lastIndex);
@@ -245,6 +248,7 @@ namespace BrimeLor
             {
                 DataBaseHandler.InsertCardRow(ConstantsClass.m_OutOfRangeIndex, userDialog.Data, this.comboBoxCardType.Text, this.textBoxNotes.Text, this.m_AdditionalLabels.Count, this.UserInputToFieldType());
             }
+            userDialog.Dispose();
         }
         #endregion
 
