@@ -520,6 +520,10 @@ namespace BrimeLor
                     i_MatchFound = false;
                 }
             }
+            else
+            {
+                i_MatchFound = false;
+            }
 
             return i_MatchFound;
         }

@@ -467,6 +467,7 @@ namespace BrimeLor
             catch (Exception ex)
             {
                 Console.WriteLine("Parse failed!" + ex.Message);
+                return actualValue; // not a month number: the value as it is
             }
 
             String optionText = ((DispHTMLOptionElement)i_Option).innerText.ToLower();
@@ -558,11 +559,8 @@ namespace BrimeLor
             {
                 itemFont.Dispose();
             }
-            else
-            {
-                stringBrush.Dispose();
-            }
 
+            stringBrush.Dispose();
             backgroundBrush.Dispose();
         }
 
@@ -599,7 +597,8 @@ namespace BrimeLor
                 retRatioX = i_NewWidth;
                 retRatioY = ratioX * i_Image.Height;  
             }
-            else if (i_Image.Height > i_NewHeight)
+
+            if (retRatioY > i_NewHeight)
             {
                 retRatioY = i_NewHeight;
                 retRatioX = ratioY * i_Image.Width;

@@ -36,7 +36,7 @@ namespace BrimeLor
         #region Data Members
         private Hashtable m_WebLoginDataHash;
         private readonly object m_HashLock = new object();
-        private Thread m_ScanThread = null;
+        private volatile Thread m_ScanThread = null;
         private volatile bool m_EngineRunning = false;
         private volatile bool m_StopEngine = false;
         private bool m_OkToFill = false;
@@ -118,7 +118,8 @@ namespace BrimeLor
         #region Scanning
         private void Scan()
         {
-            while (m_EngineRunning)
+            // a thread left behind by ResetEngine stops, even when Run started the engine again meanwhile
+            while (m_EngineRunning && m_ScanThread == Thread.CurrentThread)
             {
                 if (!m_StopEngine)
                 {
@@ -134,7 +135,7 @@ namespace BrimeLor
             List<int> openWindows = new List<int>();
             foreach (WebBrowser browser in new ShellWindows())
             {
-                if (!m_EngineRunning || m_StopEngine)
+                if (!m_EngineRunning || m_StopEngine || m_ScanThread != Thread.CurrentThread)
                 {
                     return;
                 }
@@ -145,12 +146,18 @@ namespace BrimeLor
                     string url = browser.LocationURL;
                     string lastURL;
                     openWindows.Add(hwnd);
+                    if (browser.ReadyState != tagREADYSTATE.READYSTATE_COMPLETE)
+                    {
+                        // the page is still loading: it is handled on a later scan, once its fields are there
+                        continue;
+                    }
+
                     if (!m_LastURLs.TryGetValue(hwnd, out lastURL) || lastURL != url)
                     {
                         // the window left its page
                         CheckTypedLoginData(hwnd);
-                        m_LastURLs[hwnd] = url;
                         HandleNewPage(browser, url);
+                        m_LastURLs[hwnd] = url; // only once handled: a page that failed is handled again on the next scan
                     }
 
                     m_TypedLoginData[hwnd] = GetTypedLoginData(browser.Document as HTMLDocument);

@@ -169,13 +169,14 @@ namespace BrimeLor.Tests
             set.Email1 = "dana@example.com";
             set.Title = "Mr";
             set.Country = "Sweden";
-            return DataBaseHandler.InsertPersonalSet(ConstantsClass.m_OutOfRangeIndex, "Home", set, 0, new List<FieldType>());
+            // Sex is empty: the gender select is left to the custom field
+            return DataBaseHandler.InsertPersonalSet(ConstantsClass.m_OutOfRangeIndex, "Home", set, 1, new List<FieldType> { new FieldType("Gender", "Female", "gender", false, true) });
         }
 
         private void ShowRegistration(string i_URL)
         {
             Show("w1", i_URL, "Register", "firstname=text:", "lastname=text:", "email=text:", "city=text:", "zip=text:",
-                "title=select:,Mr,Mrs", "country=select:,Norway,Sweden");
+                "title=select:,Mr,Mrs", "country=select:,Norway,Sweden", "gender=select:,Male,Female");
         }
 
         [Fact]
@@ -234,16 +235,30 @@ namespace BrimeLor.Tests
             m_Engine.StopEngine = false;
             WaitFor("log False " + k_Login);
             Assert.Equal("alice", ValueOf("user"));
+
+            // reset and run again at once: the reset engine's thread still ends
+            Thread resetThread = LoginTests.Field<Thread>(m_Engine, "m_ScanThread");
+            m_Engine.ResetEngine();
+            m_Engine.Run();
+            Thread.Sleep(2 * k_Poll);
+            Assert.False(resetThread.IsAlive);
         }
 
         [Fact]
         public void FillableForm_IsFilledFromTheChosenSetOnlyWhenTheHandlerSaysOk()
         {
             int setIndex = CreateUserWithPersonalSet();
+            bool failedOnce = false;
             SettingsForm.FillFormEngineMode = SettingsForm.eEngineMode.Normal;
             StartEngine(new Hashtable(), (url, name) =>
             {
-                if (url == k_Register)
+                if (url == k_Login && !failedOnce)
+                {
+                    failedOnce = true;
+                    throw new InvalidOperationException("the page failed once");
+                }
+
+                if (url == k_Register || url == k_Login)
                 {
                     m_Engine.OkToFill = true;
                     m_Engine.TempPersonalSetIndex = setIndex;
@@ -258,12 +273,19 @@ namespace BrimeLor.Tests
             Assert.Equal("dana@example.com", ValueOf("email"));
             Assert.Equal("Mr", ValueOf("title"));
             Assert.Equal("Sweden", ValueOf("country"));
+            Assert.Equal("Female", ValueOf("gender"));
 
             ShowRegistration(k_Other);
             WaitFor("form " + k_Other + " Register");
             Thread.Sleep(k_Poll);
             Assert.Equal("", ValueOf("firstname"));
             Assert.DoesNotContain("log True " + k_Other, Events());
+
+            // a page whose handling failed is handled again on the next scan
+            ShowRegistration(k_Login);
+            WaitFor("log True " + k_Login);
+            Assert.Equal(2, Events().FindAll(e => e == "form " + k_Login + " Register").Count);
+            Assert.Equal("Dana", ValueOf("firstname"));
         }
 
         [Fact]

@@ -10,5 +10,7 @@ namespace SHDocVw
         string LocationName { get; }
 
         int HWND { get; }
+
+        tagREADYSTATE ReadyState { get; }
     }
 }

@@ -47,5 +47,11 @@ namespace SHDocVw
                 return (int)(hash & 0x7FFFFFFF);
             }
         }
+
+        // the page is read whole from the file on each access: it is never part loaded
+        public tagREADYSTATE ReadyState
+        {
+            get { return tagREADYSTATE.READYSTATE_COMPLETE; }
+        }
     }
 }
