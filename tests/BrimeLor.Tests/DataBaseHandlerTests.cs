@@ -199,7 +199,7 @@ namespace BrimeLor.Tests
                 grid["FieldValue", house].Value = DBNull.Value; // cleared
                 Assert.Equal("", grid["FieldValue", house].Value);
 
-                typeof(FillFormTokenEditForm).GetMethod("ResetFormFillTokens", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+                LoginTests.Call(form, "ResetFormFillTokens");
                 grid["FieldValue", house].Value = grid["FieldValue", house].Value + " "; // the default again, none new
                 Assert.Equal("Cell check Ok!", status.Text);
             }

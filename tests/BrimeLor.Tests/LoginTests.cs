@@ -31,6 +31,12 @@ namespace BrimeLor.Tests
             return (T)i_Owner.GetType().GetField(i_Name, k_Private).GetValue(i_Owner);
         }
 
+        // calls a form's private method, as its button or menu item does
+        internal static void Call(object i_Owner, string i_Name, params object[] i_Args)
+        {
+            i_Owner.GetType().GetMethod(i_Name, k_Private).Invoke(i_Owner, i_Args);
+        }
+
         // fills the wizard's steps as its panels hold them after the user's input, then clicks Finish.
         private void RunWizard(Bitmap i_Picture, List<Point> i_Clicks, string i_Question, string i_Answer)
         {
@@ -59,7 +65,7 @@ namespace BrimeLor.Tests
                 // typed in, then unchecked: not saved
                 step3.Question2 = "Unchecked?";
                 step3.Answer2 = "no";
-                typeof(NewUserWizardForm).GetMethod("buttonFinish_Click", k_Private).Invoke(wizard, new object[] { null, EventArgs.Empty });
+                Call(wizard, "buttonFinish_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, wizard.DialogResult);
             }
         }
@@ -134,7 +140,7 @@ namespace BrimeLor.Tests
                 Field<TextBox>(form, "textBoxPassword2").Text = "changed";
                 Field<CheckBox>(form, "checkBoxChangePoints").Checked = true;
                 typeof(ModifyUserDetailsForm).GetField("m_UserPasswordClicks", k_Private).SetValue(form, changed); // as PictureForm hands them back
-                typeof(ModifyUserDetailsForm).GetMethod("buttonOk_Click", k_Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                Call(form, "buttonOk_Click", null, EventArgs.Empty);
             }
 
             Assert.Equal(DataBaseHandler.eUserCheckResult.UserExists, DataBaseHandler.CheckUserExists(m_UserName, "changed"));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -131,7 +130,7 @@ namespace BrimeLor.Tests
                     }
                 };
                 cancel.Start();
-                mainForm.GetType().GetMethod("mitFileAppendLog_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, new object[] { null, EventArgs.Empty });
+                LoginTests.Call(mainForm, "mitFileAppendLog_Click", null, EventArgs.Empty);
                 Assert.Equal("kept", LoginTests.Field<TextBox>(mainForm, "textBoxLog").Text);
             }
         }
