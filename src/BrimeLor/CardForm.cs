@@ -183,7 +183,7 @@ namespace BrimeLor
         /// </summary>
         private void toolStripButtonAddField_Click(object sender, EventArgs e)
         {
-            this.AddField(k_DefaultFieldName, "");
+            this.AddField(k_DefaultFieldName, k_DefaultFieldValue);
         }
 
         private void AddField(string i_FieldName, string i_FieldValue)
@@ -266,7 +266,7 @@ namespace BrimeLor
             }
             for (int fieldIndex = 0; fieldIndex < this.m_CardTypesDefaultFields[i_TypeIndex].Count; fieldIndex++)
             {   // Add new ones
-                this.AddField(this.m_CardTypesDefaultFields[i_TypeIndex][fieldIndex], "");
+                this.AddField(this.m_CardTypesDefaultFields[i_TypeIndex][fieldIndex], k_DefaultFieldValue);
             }
         }
 
@@ -334,8 +334,7 @@ namespace BrimeLor
 
         private void toolStripButtonHelp_Click(object sender, EventArgs e)
         {
-            HelpNavigator navigator = HelpNavigator.TopicId;
-            Help.ShowHelp(this, MainForm.m_HelpDir, navigator, "1050");
+            Help.ShowHelp(this, MainForm.m_HelpDir, HelpNavigator.TopicId, "1050");
         }
 
         #region Designer

@@ -284,7 +284,7 @@ namespace BrimeLor
                 p4y = i_Clicks[3].Y;
             }
 
-            UserTableAdapter.Insert(i_UserName, i_Password, i_Question1, i_Question2, i_Question3, i_Answer1, i_Answer2, i_Answer3, p1x, p2x, p3x, p4x, p1y, p2y, p3y, p4y, image, i_PictureType, i_PictureIsValid, i_Accuracy, ConstantsClass.m_OutOfRangeIndex, SettingsForm.DefaultDeep, SettingsForm.DefaultMinFields, 1, 1);
+            UserTableAdapter.Insert(i_UserName, i_Password, i_Question1, i_Question2, i_Question3, i_Answer1, i_Answer2, i_Answer3, p1x, p2x, p3x, p4x, p1y, p2y, p3y, p4y, image, i_PictureType, i_PictureIsValid, i_Accuracy, ConstantsClass.m_OutOfRangeIndex, SettingsForm.DefaultDeep, SettingsForm.DefaultMinFields, (int)SettingsForm.eEngineMode.Normal, (int)SettingsForm.eEngineMode.Normal);
         }
 
         public static void UpdateUserSettings(int i_MinimumFieldsForAutoFill, int i_LoginEngineMode, int i_FillFormEngineMode, int i_PersonalSetIndex, int i_TokenSearchDeepness)
@@ -484,7 +484,7 @@ namespace BrimeLor
             // if the set is completely new, insert.
             if (table.Count == 0)
             {
-                returnedIndex = (int)PersonalDataSetTableAdapter.InsertPersonalSetWithRetID(m_CurrentUserName, i_SetName, 
+                returnedIndex = PersonalDataSetTableAdapter.InsertPersonalSetWithRetID(m_CurrentUserName, i_SetName, 
                                 i_SetRow.FirstName, i_SetRow.LastName, i_SetRow.MiddleName, i_SetRow.Title, i_SetRow.ID, i_SetRow.BirthDay, 
                                 i_SetRow.BirthMonth, i_SetRow.BirthYear, i_SetRow.Sex, i_SetRow.DrivingLic, i_SetRow.Company, i_SetRow.JobTitle, 
                                 i_SetRow.MobilePhone0, i_SetRow.MobilePhone1, i_SetRow.HomePhone0, i_SetRow.HomePhone1, i_SetRow.WorkPhone0, 
@@ -563,7 +563,7 @@ namespace BrimeLor
             {
                 if (row.RowState == System.Data.DataRowState.Modified)
                 {
-                    int rowsAffected = FormFillTableAdapter.Update(row.FieldValue, row.DataRowNum);
+                    FormFillTableAdapter.Update(row.FieldValue, row.DataRowNum);
                 }
             }
             FormFillTableAdapter.FillByUser(m_DataSet.FormFillValues, CurrentUserName);

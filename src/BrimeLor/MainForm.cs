@@ -335,14 +335,12 @@ namespace BrimeLor
                         string textBoxMessage = loginForm.SilentSave();
                         if (textBoxMessage != null)
                         {
-                            PopUpDelegate popupdelegate = new PopUpDelegate(DisplayPopUp);
-                            this.Invoke(popupdelegate, "New Login Data Saved!\n", textBoxMessage);
+                            this.Invoke(new PopUpDelegate(DisplayPopUp), "New Login Data Saved!\n", textBoxMessage);
                         }
                     }
                 else
                 {
-                        FormDisplayDelegate temp = new FormDisplayDelegate(DisplayFormFromWebScanThread);
-                        this.Invoke(temp, loginForm);
+                        this.Invoke(new FormDisplayDelegate(DisplayFormFromWebScanThread), loginForm);
                  }
                 if (loginForm.Saved == true)
                 {
@@ -368,8 +366,7 @@ namespace BrimeLor
             {
                 logDataString = ConstantsClass.GetLoginLogString(i_URL);
             }
-                WriteToLogDelegate temp = new WriteToLogDelegate(WriteToLogTextBox);
-                this.Invoke(temp, logDataString);
+                this.Invoke(new WriteToLogDelegate(WriteToLogTextBox), logDataString);
         }
 
         private void UpdateScanLogicDB(string i_WebAddress)
@@ -497,8 +494,7 @@ namespace BrimeLor
         private void FillFormAlert(string i_URL, string i_Name)
         {
             FillFormAlertForm alert = new FillFormAlertForm(i_Name, i_URL);
-            FormDisplayDelegate temp = new FormDisplayDelegate(DisplayFormFromWebScanThread);
-            this.Invoke(temp, alert);
+            this.Invoke(new FormDisplayDelegate(DisplayFormFromWebScanThread), alert);
 
             if (alert.DialogResult == DialogResult.OK)
             {
@@ -542,8 +538,7 @@ namespace BrimeLor
         {
             string title = "Form Fill Activated\n";
             string text = "Trying to fill WebSite Name:\n" + i_Name;
-            PopUpDelegate popupdelegate = new PopUpDelegate(DisplayPopUp);
-            this.Invoke(popupdelegate, title, text);
+            this.Invoke(new PopUpDelegate(DisplayPopUp), title, text);
         }
 
         private void DisplayFormFromWebScanThread(Form i_Form)

@@ -356,7 +356,7 @@ namespace BrimeLor
             string str = i_CsvString.Substring(0, nextCommaPos);
             csvDataListAfterParse.Add(str);
             headIndex = nextCommaPos;
-            while ((nextCommaPos = i_CsvString.IndexOf(',', headIndex + 1)) != -1)
+            while ((nextCommaPos = i_CsvString.IndexOf(',', headIndex + 1)) != ConstantsClass.m_OutOfRangeIndex)
             {
                 int subStrLength = nextCommaPos - (headIndex + 1);
                 str = i_CsvString.Substring(headIndex + 1, subStrLength);
@@ -412,7 +412,7 @@ namespace BrimeLor
             string[,] subMatrix = null;
             ConstantsClass entireFormValuesVector = new ConstantsClass();
 
-            String optionText = ((DispHTMLOptionElement)i_Option).innerText.ToLower();
+            String optionText = i_Option.innerText.ToLower();
             Regex isNotEnglish = new Regex("[a-z]");
             Regex isNotEnglishUpperCase = new Regex("[A-Z]");
             if (!isNotEnglish.IsMatch(optionText) && !isNotEnglishUpperCase.IsMatch(optionText))
@@ -470,7 +470,7 @@ namespace BrimeLor
                 return actualValue; // not a month number: the value as it is
             }
 
-            String optionText = ((DispHTMLOptionElement)i_Option).innerText.ToLower();
+            String optionText = i_Option.innerText.ToLower();
             Regex isNumExp = new Regex("[0-9]");
 
             if (IsEnglish(optionText))
@@ -488,7 +488,7 @@ namespace BrimeLor
         public static string[] GetRowFromMatrix(string[,] i_Matrix, int i_Row)
         {
             int colNum = i_Matrix.GetLength(1);
-            string[] rowToRetuen = (String[])Array.CreateInstance(typeof(String), colNum);
+            string[] rowToRetuen = new string[colNum];
             for (int i = 0; i < colNum; i++)
             {
                 rowToRetuen[i] = i_Matrix[i_Row, i];

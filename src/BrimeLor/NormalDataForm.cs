@@ -233,7 +233,6 @@ namespace BrimeLor
             protected override void OnLeave(EventArgs e)
             {
                 base.OnLeave(e);
-                int index;
 
                 if (this.Multiline == true)
                 {
@@ -241,8 +240,7 @@ namespace BrimeLor
                     {
                         if (this.Text.EndsWith(k_EnterValue) == false)
                         {
-                            index = this.Text.Length;
-                            this.Text = this.Text.Insert(index, k_EnterValue);
+                            this.Text = this.Text.Insert(this.Text.Length, k_EnterValue);
                         }
                     }
                 }

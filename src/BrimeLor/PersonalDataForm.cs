@@ -449,8 +449,7 @@ namespace BrimeLor
 
         private void toolStripButtonHelp_Click(object sender, EventArgs e)
         {
-            HelpNavigator navigator = HelpNavigator.TopicId;
-            Help.ShowHelp(this, MainForm.m_HelpDir, navigator, "1070");
+            Help.ShowHelp(this, MainForm.m_HelpDir, HelpNavigator.TopicId, "1070");
         }
 
         #endregion

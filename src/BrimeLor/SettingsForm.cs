@@ -14,7 +14,7 @@ namespace BrimeLor
             Init();
         }
 
-        private static int m_MinimumFieldsForAutoFill = 5;
+        private static int m_MinimumFieldsForAutoFill = k_DefaultMinFields;
         private static int m_TokenSearchDeepness = 1;
         private static eEngineMode m_LoginEngineMode = eEngineMode.Normal;
         private static eEngineMode m_FillFormEngineMode = eEngineMode.Normal;

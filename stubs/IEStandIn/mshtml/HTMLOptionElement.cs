@@ -1,7 +1,7 @@
 // Stands in for mshtml.HTMLOptionElement (an <option> of a <select>).
 namespace mshtml
 {
-    public interface HTMLOptionElement : DispHTMLOptionElement
+    public interface HTMLOptionElement : IHTMLElement
     {
     }
 }

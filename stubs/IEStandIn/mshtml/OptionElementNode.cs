@@ -1,4 +1,4 @@
-// Stands in for Internet Explorer's <option> element object (mshtml.HTMLOptionElement, DispHTMLOptionElement).
+// Stands in for Internet Explorer's <option> element object (mshtml.HTMLOptionElement).
 namespace mshtml
 {
     internal class OptionElementNode : ElementNode, HTMLOptionElement
