@@ -551,7 +551,7 @@ namespace BrimeLor
             }
         }
 
-        static public MainDataSet.PersonalDataCustomFieldsDataTable GetCustonPersonalSetFieldstByIndex(int i_Index)
+        static public MainDataSet.PersonalDataCustomFieldsDataTable GetCustomPersonalSetFieldsByIndex(int i_Index)
         {
             MainDataSet.PersonalDataCustomFieldsDataTable table = PersonalDataSetCustomFieldsTableAdapter.GetDataBySetIndex(i_Index);
             return table;

@@ -224,7 +224,7 @@ namespace BrimeLor
             m_PersonalDataRow = DataBaseHandler.GetPersonalSetByIndex(m_PersonalSetIndex);
             if (m_PersonalDataRow != null)
             {
-                m_CustomTokens = DataBaseHandler.GetCustonPersonalSetFieldstByIndex(m_PersonalSetIndex);
+                m_CustomTokens = DataBaseHandler.GetCustomPersonalSetFieldsByIndex(m_PersonalSetIndex);
                 m_CustomTokensHitArray = new bool[m_CustomTokens.Count];
                 MainLogicHandler.ResetHitArray(ref m_CustomTokensHitArray);
                 m_FormFillTable = DataBaseHandler.CurrentDataSet.FormFillValues;
@@ -357,17 +357,17 @@ namespace BrimeLor
 
                 if ((MainLogicHandler.ValueExists(text)) && (MainLogicHandler.ValueExists(elementId)))
                 {
-                    IHTMLElement labledElement = m_Doc.getElementById(elementId);
-                    if (labledElement != null)
+                    IHTMLElement labeledElement = m_Doc.getElementById(elementId);
+                    if (labeledElement != null)
                     {
-                        string attributeName = labledElement.getAttribute(WebScanLogic.m_NameAttribute, 0) as string;
-                        string attributeId = labledElement.id;
+                        string attributeName = labeledElement.getAttribute(WebScanLogic.m_NameAttribute, 0) as string;
+                        string attributeId = labeledElement.id;
                         elementId = GetLeadingName(attributeId, attributeName);
 
                         HTMLInputTextElement inputElement;
                         HTMLSelectElement selectElement;
-                        bool isTextInput = ElementIsTextInput(labledElement, out inputElement);
-                        bool isSelectElement = ElementIsSelectElement(labledElement, out selectElement);
+                        bool isTextInput = ElementIsTextInput(labeledElement, out inputElement);
+                        bool isSelectElement = ElementIsSelectElement(labeledElement, out selectElement);
 
                         // check if this input was handled already or is already filled
                         if (!ElementWasFilled(isTextInput, isSelectElement, elementId))
@@ -651,11 +651,11 @@ namespace BrimeLor
             {
                 matchFound = false;
                 HTMLSelectElement selectElement;
-                bool isSeletElement = ElementIsSelectElement(element, out selectElement);
-                if (isSeletElement)
+                bool isSelectElement = ElementIsSelectElement(element, out selectElement);
+                if (isSelectElement)
                 {
                     leadingName = GetLeadingName(selectElement.id, selectElement.name);
-                    if (!ElementWasFilled(false, isSeletElement, leadingName))
+                    if (!ElementWasFilled(false, isSelectElement, leadingName))
                     {
                         System.Console.WriteLine("START search  in Form Fill values, Select - " + selectElement.name + "\n");
                         // first look in form tokens, the higher priority list

@@ -95,10 +95,10 @@ namespace BrimeLor
 
         private void TrimRow(int i_Index)
         {
-            char[] trimmigChars = {' ',','};
+            char[] trimmingChars = {' ',','};
             string s = Convert.ToString(dataGridViewMain["FieldValue", i_Index].Value); // a cleared cell holds DBNull
 
-            s = s.Trim(trimmigChars);
+            s = s.Trim(trimmingChars);
             dataGridViewMain["FieldValue", i_Index].Value = s;
         }
 
@@ -107,7 +107,7 @@ namespace BrimeLor
             Close();
         }
 
-        List<string> GetDiffereces(string i_NewValue,int i_DatasetIndex)
+        List<string> GetDifferences(string i_NewValue,int i_DatasetIndex)
         {
             List<string> newTokens = MainLogicHandler.ParseCSV(i_NewValue); 
             List<string> oldTokens = MainLogicHandler.ParseCSV(m_CellValuesBeforeEdit[i_DatasetIndex]); 
@@ -134,7 +134,7 @@ namespace BrimeLor
 
         void CheckNewTokens(DataGridViewCellEventArgs e,List<string> io_RedundantNewTokens,List<string> io_ContainedNewTokens, List<string> io_DoubledNewTokens)
         {
-            List<string> cellsTokenStringList = GetDiffereces(dataGridViewMain[e.ColumnIndex, e.RowIndex].Value as string, e.RowIndex);
+            List<string> cellsTokenStringList = GetDifferences(dataGridViewMain[e.ColumnIndex, e.RowIndex].Value as string, e.RowIndex);
             string unParsedCellValue = dataGridViewMain["FieldValue", e.RowIndex].Value as string;
             List<string> allTokensInThisCell = MainLogicHandler.ParseCSV(unParsedCellValue); 
             //a loop to check if there are double items in the specific cell:
@@ -195,16 +195,16 @@ namespace BrimeLor
 
         void GenerateReport(List<string> i_RedundantNewTokens,List<string> i_ContainedNewTokens,List<string>i_DoubledNewTokens)
         {
-            bool redundentHasError = false;
+            bool redundantHasError = false;
             bool doublesHasError = false;
             bool containHasError = false;
             string statusString = "";
 
-            BuildMessageFromTokens(i_RedundantNewTokens, ref redundentHasError, ref statusString, k_Redundant);
+            BuildMessageFromTokens(i_RedundantNewTokens, ref redundantHasError, ref statusString, k_Redundant);
             BuildMessageFromTokens(i_DoubledNewTokens, ref doublesHasError, ref statusString, k_Doubles);
             BuildMessageFromTokens(i_ContainedNewTokens, ref containHasError, ref statusString, k_Contained);
             
-            if (!doublesHasError && !redundentHasError && !containHasError)
+            if (!doublesHasError && !redundantHasError && !containHasError)
             {
                 statusString = k_OkStatus;
                 labelStatus.ForeColor = Color.Green;

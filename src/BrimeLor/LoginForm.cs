@@ -15,9 +15,9 @@ namespace BrimeLor
         private const string k_YourPassword = "Your password is: {0}";
         private const string k_PasswordTitle = "Password Recovery";
 
-        public delegate void SuccessfullLoginEventHandler(object sender, string i_UserName);
+        public delegate void SuccessfulLoginEventHandler(object sender, string i_UserName);
 
-        public event SuccessfullLoginEventHandler LoginSuccess;
+        public event SuccessfulLoginEventHandler LoginSuccess;
 
         public LoginForm()
         {

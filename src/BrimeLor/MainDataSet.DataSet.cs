@@ -72,7 +72,7 @@ namespace BrimeLor {
             this.tableFormFillValues = new FormFillValuesDataTable();
             base.Tables.Add(this.tableFormFillValues);
             this.Relations.Add(new global::System.Data.DataRelation("Users_PersonalData", this.tableUsers.UserNameColumn, this.tablePersonalData.UserNameColumn, false));
-            this.Relations.Add(new global::System.Data.DataRelation("PersonalData_PesrsonalDataCustomFields", this.tablePersonalData.SetIndexColumn, this.tablePersonalDataCustomFields.SetIndexColumn, false));
+            this.Relations.Add(new global::System.Data.DataRelation("PersonalData_PersonalDataCustomFields", this.tablePersonalData.SetIndexColumn, this.tablePersonalDataCustomFields.SetIndexColumn, false));
         }
     }
 }

@@ -675,8 +675,8 @@ namespace BrimeLor {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public PersonalDataCustomFieldsRow[] GetPesrsonalDataCustomFieldsRows() {
-                return ((PersonalDataCustomFieldsRow[])(this.GetChildRows(this.Table.ChildRelations["PersonalData_PesrsonalDataCustomFields"])));
+                public PersonalDataCustomFieldsRow[] GetPersonalDataCustomFieldsRows() {
+                return ((PersonalDataCustomFieldsRow[])(this.GetChildRows(this.Table.ChildRelations["PersonalData_PersonalDataCustomFields"])));
             }
         }
         

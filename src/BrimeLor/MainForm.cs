@@ -9,7 +9,7 @@ namespace BrimeLor
 {
     public partial class MainForm : Form
     {
-        private const int k_TimeForBaloonTip = 2000;
+        private const int k_TimeForBalloonTip = 2000;
         //////////// Data Members
         private List< List<string> > m_CardTypes;
         private List<string> m_DataCardsColumns;
@@ -76,7 +76,7 @@ namespace BrimeLor
         private void openLoginForm()
         {
             LoginForm loginForm = new LoginForm();
-            loginForm.LoginSuccess += new LoginForm.SuccessfullLoginEventHandler(SuccessfulUserLogin);
+            loginForm.LoginSuccess += new LoginForm.SuccessfulLoginEventHandler(SuccessfulUserLogin);
             try
             {
                 if (loginForm.ShowDialog() == DialogResult.Cancel)
@@ -569,7 +569,7 @@ namespace BrimeLor
             if (this.WindowState == FormWindowState.Minimized) { isMinimized = true; }
             this.ShowInTaskbar = !isMinimized;
             notifyIconMinimized.Visible = isMinimized;
-            notifyIconMinimized.ShowBalloonTip(k_TimeForBaloonTip);
+            notifyIconMinimized.ShowBalloonTip(k_TimeForBalloonTip);
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

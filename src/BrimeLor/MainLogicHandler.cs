@@ -488,13 +488,13 @@ namespace BrimeLor
         public static string[] GetRowFromMatrix(string[,] i_Matrix, int i_Row)
         {
             int colNum = i_Matrix.GetLength(1);
-            string[] rowToRetuen = new string[colNum];
+            string[] rowToReturn = new string[colNum];
             for (int i = 0; i < colNum; i++)
             {
-                rowToRetuen[i] = i_Matrix[i_Row, i];
+                rowToReturn[i] = i_Matrix[i_Row, i];
             }
 
-            return rowToRetuen;
+            return rowToReturn;
         }
 
         #region Logger Help Functions

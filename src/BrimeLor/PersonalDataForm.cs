@@ -214,7 +214,7 @@ namespace BrimeLor
                 }
             }
 
-            foreach (MainDataSet.PersonalDataCustomFieldsRow fieldRow in DataBaseHandler.GetCustonPersonalSetFieldstByIndex(this.m_SetIndex))
+            foreach (MainDataSet.PersonalDataCustomFieldsRow fieldRow in DataBaseHandler.GetCustomPersonalSetFieldsByIndex(this.m_SetIndex))
             {
                 this.AddField(fieldRow.FieldLabel, fieldRow.FieldValue, fieldRow.FieldContains, fieldRow.TextType, fieldRow.ComboType);
             }

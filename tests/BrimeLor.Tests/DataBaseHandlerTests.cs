@@ -149,9 +149,9 @@ namespace BrimeLor.Tests
                 new List<FieldType> { new FieldType("Pet", "Rex", "pet,dog", true, false) });
             MainDataSet.PersonalDataRow saved = DataBaseHandler.GetPersonalSetByIndex(index);
             Assert.Equal(new object[] { m_UserName, "Home", "Dana", 2, 1 }, new object[] { saved.UserName, saved.SetName, saved.FirstName, saved.LeadingPhone, saved.CustomFieldsNum });
-            MainDataSet.PersonalDataCustomFieldsRow field = DataBaseHandler.GetCustonPersonalSetFieldstByIndex(index)[0];
+            MainDataSet.PersonalDataCustomFieldsRow field = DataBaseHandler.GetCustomPersonalSetFieldsByIndex(index)[0];
             Assert.Equal(new object[] { "Pet", "Rex", "pet,dog", true, false }, new object[] { field.FieldLabel, field.FieldValue, field.FieldContains, field.TextType, field.ComboType });
-            Assert.Equal(1, DataBaseHandler.CurrentDataSet.PersonalData[0].GetPesrsonalDataCustomFieldsRows().Length);
+            Assert.Equal(1, DataBaseHandler.CurrentDataSet.PersonalData[0].GetPersonalDataCustomFieldsRows().Length);
 
             row = NewSetRow("Dina");
             row.SetName = "Work";
@@ -159,7 +159,7 @@ namespace BrimeLor.Tests
             Assert.Equal(index, DataBaseHandler.InsertPersonalSet(index, "Work", row, 0, new List<FieldType>()));
             saved = Assert.Single(DataBaseHandler.CurrentDataSet.PersonalData.Cast<MainDataSet.PersonalDataRow>());
             Assert.Equal(new object[] { index, "Work", "Dina", 0 }, new object[] { saved.SetIndex, saved.SetName, saved.FirstName, saved.CustomFieldsNum });
-            Assert.Equal(0, DataBaseHandler.GetCustonPersonalSetFieldstByIndex(index).Count);
+            Assert.Equal(0, DataBaseHandler.GetCustomPersonalSetFieldsByIndex(index).Count);
 
             DataBaseHandler.DeletePersonalSet(index);
             Assert.Null(DataBaseHandler.GetPersonalSetByIndex(index));

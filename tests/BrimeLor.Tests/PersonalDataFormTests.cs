@@ -78,7 +78,7 @@ namespace BrimeLor.Tests
             Assert.Equal(3, row.LeadingPhone);
             Assert.Equal("", row.LastName);
             int setIndex = row.SetIndex;
-            MainDataSet.PersonalDataCustomFieldsDataTable fields = DataBaseHandler.GetCustonPersonalSetFieldstByIndex(setIndex);
+            MainDataSet.PersonalDataCustomFieldsDataTable fields = DataBaseHandler.GetCustomPersonalSetFieldsByIndex(setIndex);
             Assert.Equal(2, fields.Count);
             Assert.Equal("pet,dog name", fields[0].FieldContains);
             Assert.True(fields[0].TextType && fields[0].ComboType);
@@ -106,7 +106,7 @@ namespace BrimeLor.Tests
             Assert.Equal(setIndex, changed.SetIndex);
             Assert.Equal("Dan", changed.FirstName);
             Assert.Equal(1, changed.CustomFieldsNum);
-            Assert.Equal("Rex", Assert.Single(DataBaseHandler.GetCustonPersonalSetFieldstByIndex(setIndex).Rows.Cast<MainDataSet.PersonalDataCustomFieldsRow>()).FieldValue);
+            Assert.Equal("Rex", Assert.Single(DataBaseHandler.GetCustomPersonalSetFieldsByIndex(setIndex).Rows.Cast<MainDataSet.PersonalDataCustomFieldsRow>()).FieldValue);
         }
 
         [Fact]
