@@ -319,24 +319,24 @@ namespace BrimeLor
 
         private bool FillSourceRowNotUsed(int i_Index, eFillSource i_Source)
         {
-            bool filled = false;
+            bool notUsed = false;
             switch (i_Source)
             {
                 case eFillSource.FillFormTokens:
                     if (!m_FormFillHitArray[i_Index])
                     {
-                        filled = true;
+                        notUsed = true;
                     }
                     break;
                 case eFillSource.CustomTokens:
                     if (!m_CustomTokensHitArray[i_Index])
                     {
-                        filled = true;
+                        notUsed = true;
                     }
                     break;
                 }
             
-                return filled;
+                return notUsed;
         }
 
         #endregion
@@ -546,17 +546,17 @@ namespace BrimeLor
         #endregion
         private string GetLeadingName(string i_Id, string i_Name)
         {
-            string leadingId = null;
+            string leadingName = null;
             if (MainLogicHandler.ValueExists(i_Name))
             {
-                leadingId = i_Name;
+                leadingName = i_Name;
             }
             else if (MainLogicHandler.ValueExists(i_Id))
             {
-                leadingId = i_Id;
+                leadingName = i_Id;
             }
 
-            return leadingId;
+            return leadingName;
         }
 
         private void SearchUsingTextInput()
@@ -570,8 +570,8 @@ namespace BrimeLor
                 bool isTextInput = ElementIsTextInput(element, out textInputElement);
                 if (isTextInput)
                 {
-                    string leadingId = GetLeadingName(textInputElement.id, textInputElement.name);
-                    if (!ElementWasFilled(isTextInput, false, leadingId))
+                    string leadingName = GetLeadingName(textInputElement.id, textInputElement.name);
+                    if (!ElementWasFilled(isTextInput, false, leadingName))
                     {
                         System.Console.WriteLine("START search  in form fill values, input - " + textInputElement.name + "\n");
                         // first look in form tokens, the higher priority list
@@ -587,7 +587,7 @@ namespace BrimeLor
                                 if (m_FormFillTable[i].TextVal)
                                 {
                                     // first try to find this token in the elements id or name
-                                    IsTokenFound(tokensList, ref matchFound, leadingId, textInputElement.innerText);
+                                    IsTokenFound(tokensList, ref matchFound, leadingName, textInputElement.innerText);
                                     if (!matchFound)
                                     {
                                         // next search in the element's parents leading text
@@ -619,7 +619,7 @@ namespace BrimeLor
                                     if (m_CustomTokens[i].TextType)
                                     {
                                         // first try to find this token in the elements id or name
-                                        IsTokenFound(tokensList, ref matchFound, leadingId, textInputElement.innerText);
+                                        IsTokenFound(tokensList, ref matchFound, leadingName, textInputElement.innerText);
                                         if (!matchFound)
                                         {
                                             // next search in the element's parents leading text
@@ -844,14 +844,14 @@ namespace BrimeLor
         private void CheckAddress()
         {
             string addressLine1;
-            bool visitedStreet = MainLogicHandler.ValueExists(m_PersonalDataRow.Street);
-            bool visitedBldNumber = MainLogicHandler.ValueExists(m_PersonalDataRow.BldNumber);
-            bool visitedApartment = MainLogicHandler.ValueExists(m_PersonalDataRow.Apartment);
-            if (visitedStreet && m_Street != null)
+            bool hasStreet = MainLogicHandler.ValueExists(m_PersonalDataRow.Street);
+            bool hasBldNumber = MainLogicHandler.ValueExists(m_PersonalDataRow.BldNumber);
+            bool hasApartment = MainLogicHandler.ValueExists(m_PersonalDataRow.Apartment);
+            if (hasStreet && m_Street != null)
             {
                 addressLine1 = m_PersonalDataRow.Street;
 
-                if (visitedBldNumber)
+                if (hasBldNumber)
                 {
                     if (!m_FormFillHitArray[(int)eFillFormTableRowName.BldNumber])
                     {
@@ -859,7 +859,7 @@ namespace BrimeLor
                     }
                 }
 
-                if (visitedApartment)
+                if (hasApartment)
                 {
                     if (!m_FormFillHitArray[(int)eFillFormTableRowName.Apartment])
                     {

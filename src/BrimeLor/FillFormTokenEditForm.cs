@@ -30,7 +30,7 @@ namespace BrimeLor
         private IContainer components = null;
         #endregion
         #region Help Members:
-        MainDataSet.FormFillValuesDataTable m_FormFillDataSet = new MainDataSet.FormFillValuesDataTable();
+        MainDataSet.FormFillValuesDataTable m_FormFillTable = new MainDataSet.FormFillValuesDataTable();
         List<string> m_CellValuesBeforeEdit = new List<string>(); // will be used to identify new entries that the user has entered.
         bool m_DataChanged = false; // used to indicate whether we need to update the form fill tokens after closing coz the user didnt
         // changed a thing :).
@@ -49,10 +49,10 @@ namespace BrimeLor
         #region Events Callbacks
         private void FillFormTokenEditForm_Load(object sender, EventArgs e)
         {
-            DataBaseHandler.FormFillTableAdapter.FillByUser(m_FormFillDataSet, DataBaseHandler.CurrentUserName);
-            dataGridViewMain.DataSource = m_FormFillDataSet;
+            DataBaseHandler.FormFillTableAdapter.FillByUser(m_FormFillTable, DataBaseHandler.CurrentUserName);
+            dataGridViewMain.DataSource = m_FormFillTable;
             SetColumnsProperties();
-            foreach (MainDataSet.FormFillValuesRow rowData in m_FormFillDataSet)
+            foreach (MainDataSet.FormFillValuesRow rowData in m_FormFillTable)
             {
                 m_CellValuesBeforeEdit.Add(rowData.FieldValue);
             }
@@ -83,7 +83,7 @@ namespace BrimeLor
             {
                 if (MessageBox.Show("Are you sure you want to modify the form fill token values?", ConstantsClass.m_Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    DataBaseHandler.UpdateFormFillTable(m_FormFillDataSet);
+                    DataBaseHandler.UpdateFormFillTable(m_FormFillTable);
                     Close();
                 }
             }
@@ -282,9 +282,9 @@ namespace BrimeLor
         {
             DataBaseHandler.DeleteFormFillToken(DataBaseHandler.CurrentUserName);
             DataBaseHandler.CreateNewFormFillTokens(DataBaseHandler.CurrentUserName);
-            DataBaseHandler.FormFillTableAdapter.FillByUser(m_FormFillDataSet, DataBaseHandler.CurrentUserName);
+            DataBaseHandler.FormFillTableAdapter.FillByUser(m_FormFillTable, DataBaseHandler.CurrentUserName);
             m_CellValuesBeforeEdit.Clear();
-            foreach (MainDataSet.FormFillValuesRow rowData in m_FormFillDataSet)
+            foreach (MainDataSet.FormFillValuesRow rowData in m_FormFillTable)
             {
                 m_CellValuesBeforeEdit.Add(rowData.FieldValue);
             }

@@ -317,7 +317,7 @@ namespace BrimeLor
 
         private delegate void FormDisplayDelegate(Form i_Form);
         private delegate void PopUpDelegate(string i_Title, string i_Text);
-        private delegate void WriteToLogDelegate(string i_WebAddress);
+        private delegate void WriteToLogDelegate(string i_LogData);
 
         private void HandleNewLoginData(string i_WebAddress, WebLoginDataAppDB i_LoginData, bool i_URLExistsInTheDB)
         {

@@ -413,9 +413,9 @@ namespace BrimeLor
             ConstantsClass entireFormValuesVector = new ConstantsClass();
 
             String optionText = i_Option.innerText.ToLower();
-            Regex isNotEnglish = new Regex("[a-z]");
-            Regex isNotEnglishUpperCase = new Regex("[A-Z]");
-            if (!isNotEnglish.IsMatch(optionText) && !isNotEnglishUpperCase.IsMatch(optionText))
+            Regex englishLowerCaseExp = new Regex("[a-z]");
+            Regex englishUpperCaseExp = new Regex("[A-Z]");
+            if (!englishLowerCaseExp.IsMatch(optionText) && !englishUpperCaseExp.IsMatch(optionText))
             {
                 switch ((FillEntireFormHelper.eFillFormTableRowName)i_Row)
                 {
@@ -566,9 +566,9 @@ namespace BrimeLor
 
         public static bool IsEnglish(string i_Value)
         {
-            Regex isNotEnglish = new Regex("[a-z]");
-            Regex isNotEnglishUpperCase = new Regex("[A-Z]");
-            bool isEnglish = isNotEnglish.IsMatch(i_Value) || isNotEnglishUpperCase.IsMatch(i_Value); 
+            Regex englishLowerCaseExp = new Regex("[a-z]");
+            Regex englishUpperCaseExp = new Regex("[A-Z]");
+            bool isEnglish = englishLowerCaseExp.IsMatch(i_Value) || englishUpperCaseExp.IsMatch(i_Value); 
             return isEnglish;
         }
 

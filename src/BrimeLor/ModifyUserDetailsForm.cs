@@ -94,14 +94,14 @@ namespace BrimeLor
 
         private void buttonCapture_Click(object sender, EventArgs e)
         {
-            Bitmap b;
-            if (DataBaseHandler.GetUserImagePassword(DataBaseHandler.CurrentUserName, out b, out m_UserPasswordClicks, ref m_Accuracy))
+            Bitmap picture;
+            if (DataBaseHandler.GetUserImagePassword(DataBaseHandler.CurrentUserName, out picture, out m_UserPasswordClicks, ref m_Accuracy))
             {
                 if (checkBoxChangeAccuracy.Checked)
                 {
                     m_Accuracy = MainLogicHandler.ConvertIndexToAccuracyInPixels(comboBoxAccuracy.SelectedIndex);
                 }
-                PictureForm picForm = new PictureForm(b, m_Accuracy, false);
+                PictureForm picForm = new PictureForm(picture, m_Accuracy, false);
                 if (picForm.ShowDialog() == DialogResult.OK)
                 {
                     m_UserPasswordClicks = picForm.CapturedClicks;
@@ -115,7 +115,7 @@ namespace BrimeLor
                     }
                 }
                 picForm.Dispose();
-                b.Dispose();
+                picture.Dispose();
             }
         }
 

@@ -508,12 +508,12 @@ namespace BrimeLor
         {
             this.InitializeComponent();
             this.InitForm(false);
-            ListViewItem temp = ((ListView)sender).SelectedItems[0];
-            MainDataSet.WebLoginDataRow logindata = temp.Tag as MainDataSet.WebLoginDataRow;
-            this.FillTextBoxesWithRowData(logindata, false);
-            if (logindata.NumOfAdditionalFields > 0)
+            ListViewItem selectedListViewItem = ((ListView)sender).SelectedItems[0];
+            MainDataSet.WebLoginDataRow selectedRow = selectedListViewItem.Tag as MainDataSet.WebLoginDataRow;
+            this.FillTextBoxesWithRowData(selectedRow, false);
+            if (selectedRow.NumOfAdditionalFields > 0)
             {
-                this.CreateCustomFields(logindata);
+                this.CreateCustomFields(selectedRow);
             }
 
             this.SetTitle(this.textBoxName, k_DefaultTitle, k_Title);
@@ -675,9 +675,9 @@ namespace BrimeLor
             m_CustomFieldNames.Add(fieldName);
             fieldName.Tag = m_CustomFieldNames.Count - 1; // used to find the matching type box upon copy&paste
             ++m_TabOrder;
-            CustomTextBox data = new CustomTextBox(i_FieldType, m_TypeRefXpos, m_RefFieldYPos, true, false, CustomTextBox.eCustomTextBoxSize.Small, m_TabOrder);
-            tabPageGeneral.Controls.Add(data);
-            m_CustomTypes.Add(data);
+            CustomTextBox fieldType = new CustomTextBox(i_FieldType, m_TypeRefXpos, m_RefFieldYPos, true, false, CustomTextBox.eCustomTextBoxSize.Small, m_TabOrder);
+            tabPageGeneral.Controls.Add(fieldType);
+            m_CustomTypes.Add(fieldType);
             ++m_TabOrder;
             this.toolStripButtonDeleteField.Enabled = true;
             this.Size = new Size(k_InitSize.Width, this.Size.Height + k_AdditionSize);           

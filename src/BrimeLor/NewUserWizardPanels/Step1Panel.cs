@@ -92,14 +92,14 @@ namespace BrimeLor.NewUserWizardPanels
 
         private void buttonStep1CheckUser_Click(object sender, EventArgs e)
         {
-            bool handled = textBoxStep1User.Text.Equals(string.Empty);
+            bool userNameUnavailable = textBoxStep1User.Text.Equals(string.Empty);
 
-            if (!handled)
+            if (!userNameUnavailable)
             {
                 IsCheckUserClicked = true;
-                handled = !(DataBaseHandler.CheckUserExists(textBoxStep1User.Text, "") == DataBaseHandler.eUserCheckResult.NoSuchUser);
+                userNameUnavailable = !(DataBaseHandler.CheckUserExists(textBoxStep1User.Text, "") == DataBaseHandler.eUserCheckResult.NoSuchUser);
 
-                if (!handled)
+                if (!userNameUnavailable)
                 {
                     UserAvailable = true;
                     m_Label.Text = k_UserAvailable;
